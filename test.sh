@@ -2,7 +2,7 @@
 sh start.sh & P=$!
 S=$(printf '%s\n' "$(sed -n 's/.*value="\(.*\)".*/\1/p' src/Web.config)" 1 2 | LC_ALL=C sort | tr -d '\n' | sha1sum | cut -c1-40)
 u=127.0.0.1:8080/WeChatChek.aspx
-curl -so /dev/null --retry 60 --retry-connrefused --retry-delay 2 $u
+curl -sf --retry 60 --retry-connrefused --retry-delay 2 $u
 n=0 f=0
 t() {
     if [ "$(curl -s "$u$1")" = "$2" ]
