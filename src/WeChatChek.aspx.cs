@@ -18,7 +18,7 @@ namespace WeChatAPIC_PSL
         protected void Page_Load(object sender, EventArgs e)
         {
             string strNonce, strEchost, strSignature, strTimeStamp;
-            string[] temp;
+            string[] arrReply;
             //强制请求为GET方式
             if (Request.HttpMethod == "GET")
             {
@@ -28,8 +28,8 @@ namespace WeChatAPIC_PSL
                 strTimeStamp = Request.QueryString["timestamp"];
                 // The checker's reply is an array; only element 1 is written back, so it must hold
                 // at least two entries. Query values absent from the request arrive as null.
-                temp = cas_URLChekHdl.Chk_EctdSign(strNonce, strEchost, strSignature, strTimeStamp);
-                Response.Output.Write(temp[1]);
+                arrReply = cas_URLChekHdl.Chk_EctdSign(strNonce, strEchost, strSignature, strTimeStamp);
+                Response.Output.Write(arrReply[1]);
                 // Ends the response so nothing from the page markup follows the reply.
                 Response.End();
             }
